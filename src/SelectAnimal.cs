@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class SelectAnimal : MonoBehaviour {
+	
+	public string animal_name;
+
+	void OnClick () {
+		AnimalManager.SetAnimal (animal_name);
+	}
+	
+}
