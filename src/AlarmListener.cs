@@ -14,11 +14,11 @@ public class AlarmListener : MonoBehaviour {
 	/// Added in Awake, removed in OnDestroy, so it keeps listening while disabled.
 	/// </summary>
 	void Awake() {
-		Alarm.alarmDelegate+=alarmListener;
+		AlarmObject.alarmDelegate+=alarmListener;
 	}
 
 	void OnDestroy() {
-		Alarm.alarmDelegate -= alarmListener;
+		AlarmObject.alarmDelegate -= alarmListener;
 	}
 
 	private void alarmListener() {

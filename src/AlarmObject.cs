@@ -13,28 +13,30 @@ public class AlarmObject : MonoBehaviour {
 	}
 	void Update()
 	{
-		if(alarm.AlarmTime==System.DateTime.Now)
+		// Rings once: the alarm is disarmed as it rings.
+		if(alarm.HasAlarm && alarm.AlarmTime<=System.DateTime.Now)
 		{
 			Debug.Log("ALARM TRIGGERED");
-			isAlarm = true;
+			alarm.ToggleAlarm(false);
             if(Application.loadedLevelName=="AnimalScene")
             {
                 TriggerAlarm();
             }
             else
             {
+                isAlarm = true;
                 Application.LoadLevel("AnimalScene");
             }
 		}
 	}
 
 	/// <summary>
-	/// Fires once AnimalScene's listeners exist, then removes itself so it triggers once.
+	/// When the alarm loaded AnimalScene, fires once its listeners exist, then removes itself.
 	/// </summary>
 	void OnLevelWasLoaded(int level)
 	{
 		Debug.Log (Application.loadedLevelName);
-		if(Application.loadedLevelName=="AnimalScene")
+		if(isAlarm && Application.loadedLevelName=="AnimalScene")
 		{
 			TriggerAlarm();
 			Destroy(this.gameObject);

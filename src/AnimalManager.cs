@@ -28,11 +28,11 @@ public class AnimalManager : MonoBehaviour {
 	}
 
 	void OnEnable() {
-        Alarm.alarmDelegate += alarmListener;
+        AlarmObject.alarmDelegate += alarmListener;
 	}
 
 	void OnDisable() {
-        Alarm.alarmDelegate -= alarmListener;
+        AlarmObject.alarmDelegate -= alarmListener;
 	}
 	private void alarmListener() {
 		AnimalManager.GetAnimalController ().Animate (true);
