@@ -170,10 +170,8 @@ namespace VoxelBusters.NativePlugins {
 		/// </summary>
 		public SortedDictionary<string, CrossPlatformNotification> Scheduled { get; } = new SortedDictionary<string, CrossPlatformNotification> ();
 
-		public NotificationType RegisteredTypes { get; private set; }
-
 		public void RegisterNotificationTypes (NotificationType notificationTypes) {
-			RegisteredTypes = notificationTypes;
+			Debug.Log ("Notification types registered: " + notificationTypes);
 		}
 
 		public string ScheduleLocalNotification (CrossPlatformNotification notification) {

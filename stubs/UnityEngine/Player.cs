@@ -73,8 +73,7 @@ namespace UnityEngine {
 		}
 
 		public static void Frame () {
-			Time.deltaTime = FrameTime * Time.timeScale;
-			Time.time += Time.deltaTime;
+			Time.time += FrameTime * Time.timeScale;
 			// A level asked for in the last frame is loaded before this frame's Start and Update.
 			if (pendingLevel != null) {
 				string level = pendingLevel;

@@ -66,7 +66,6 @@ namespace UnityEngine {
 	public static class Time {
 		public static float timeScale = 1;
 		public static float time;
-		public static float deltaTime;
 	}
 
 	public static class Screen {
@@ -130,7 +129,7 @@ namespace UnityEngine {
 		public static string loadedLevelName { get; internal set; }
 
 		/// <summary>
-		/// Takes effect at the end of the frame.
+		/// Takes effect at the end of the frame: the next frame begins by loading it.
 		/// </summary>
 		public static void LoadLevel (string name) {
 			Player.pendingLevel = name;
