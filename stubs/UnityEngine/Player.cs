@@ -29,7 +29,7 @@ namespace UnityEngine {
 		internal static readonly Dictionary<string, Prefab> prefabs = new Dictionary<string, Prefab> ();
 		internal static int building;
 		internal static string pendingLevel;
-		private static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo> ();
+		private static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo> ();
 
 		/// <summary>
 		/// Live objects, shown or hidden, in the order they were made.
@@ -215,7 +215,7 @@ namespace UnityEngine {
 		/// logged and play goes on, as in Unity.
 		/// </summary>
 		internal static bool Send (Component c, string name, params object[] args) {
-			string key = c.GetType ().FullName + "." + name + "/" + args.Length;
+			var key = (c.GetType (), name, args.Length);
 			MethodInfo method;
 			if (!methods.TryGetValue (key, out method)) {
 				Type[] types = args.Select (a => a.GetType ()).ToArray ();
