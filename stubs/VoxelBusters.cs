@@ -30,13 +30,9 @@ namespace VoxelBusters.NativePlugins {
 	}
 
 	public class BillingSettings {
-		public BillingProduct[] Products {
-			get {
-				string file = Path.Combine (AppContext.BaseDirectory, "BillingProducts.txt");
-				return File.ReadAllLines (file).Select (l => l.Trim ()).Where (l => l.Length > 0)
-					.Select (id => new BillingProduct { ProductIdentifier = id }).ToArray ();
-			}
-		}
+		public BillingProduct[] Products { get; } = File.ReadAllLines (Path.Combine (AppContext.BaseDirectory, "BillingProducts.txt"))
+			.Select (l => l.Trim ()).Where (l => l.Length > 0)
+			.Select (id => new BillingProduct { ProductIdentifier = id }).ToArray ();
 	}
 
 	public class BillingProduct {
