@@ -12,8 +12,8 @@ public class AnimateAnimal : MonoBehaviour {
 		// Goat plays without a purchase; other animals need it.
 		if (p.IsPurchased () || name.Equals("Goat")) {
 			Debug.Log ("Click pressed");
-			AnimalController goat = AnimalManager.GetAnimalController (); 
-			goat.Animate ();
+			AnimalController animalController = AnimalManager.GetAnimalController (); 
+			animalController.Animate ();
 		}
 	}
 }

@@ -3,9 +3,9 @@ using UnityEngine;
 public class SnoozeAlarm : MonoBehaviour {
 
 	void OnClick () {		
-		Alarm a = Alarm.GetInstance ();
-		a.AddMinutes (5);
-		a.ToggleAlarm (true);
+		Alarm alarm = Alarm.GetInstance ();
+		alarm.AddMinutes (5);
+		alarm.ToggleAlarm (true);
 		AnimalManager.GetAnimalController ().Animate (false);
 	}
 }
