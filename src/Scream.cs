@@ -12,7 +12,7 @@ public class Scream : MonoBehaviour {
 		animalController.SetBool ("Scream", true);
 		animalController.SetTrigger ("ScreamStart");
 		if (screams.GetLength (0) > 0) {
-			audio.clip = screams[UnityEngine.Random.Range(0, screams.GetLength(0))];
+			audio.clip = screams[Random.Range(0, screams.GetLength(0))];
 			StartCoroutine(PlaySound());
 		}
 	}
